@@ -1,0 +1,3 @@
+namespace PC3e.Hacker
+{
+}
