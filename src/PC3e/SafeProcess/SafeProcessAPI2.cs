@@ -8,11 +8,11 @@ namespace PC3e.SafeProcess
     /// </summary>
     public enum SaferLevel : uint
     {
-        Disallowed = (uint)0x0000000,     // process will never run
-        Untrusted = (uint)0x00001000,
-        Constrained = (uint)0x00010000,
-        NormalUser = (uint)0x00020000,    // process will have normal user privileges
-        FullyTrusted = (uint)0x00040000,
+        Disallowed = 0x0000000,     // process will never run
+        Untrusted = 0x00001000,
+        Constrained = 0x00010000,
+        NormalUser = 0x00020000,    // process will have normal user privileges
+        FullyTrusted = 0x00040000,
     }
 
     public enum SaferLevelScope : uint
